@@ -1,6 +1,5 @@
 using System;
 using Core;
-using Core.DataInfo;
 using Core.Repository;
 using MyLibrary;
 

@@ -13,6 +13,7 @@ namespace zentaZa.Interface.AutoMapperProfile
         {
             //cysalinCity
             Mapper.CreateMap<cysalinCity, cysalinCityDTO>();
+            // Reverse map lets edited DTOs be written back onto the domain city record.
             Mapper.CreateMap<cysalinCityDTO, cysalinCity>();
 
 

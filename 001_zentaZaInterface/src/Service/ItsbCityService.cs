@@ -3,7 +3,6 @@ using zentaZa.Domain;
 
 using Core;
 
-using Core.Persistence;
 
 namespace zentaZa.Interface.Service
 {
