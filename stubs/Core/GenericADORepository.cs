@@ -39,7 +39,6 @@ namespace Core.Repository
             _connection.Dispose();
         }
 
-        // One parameter per public property of T, named "@" + property name.
         private DbCommand Command(string pSQL, T pEntity)
         {
             if (_connection.State != ConnectionState.Open)
